@@ -426,7 +426,7 @@ namespace CulminatingAssignment_lordaRa
             Red.Left = 742;
             Red.Top = 411;
             Green.Left = 293;
-            Green.Top = 360;
+            Green.Top = 345;
             Yellow.Left = 517;
             Yellow.Top = 41;
             Purple.Left = 748;
