@@ -121,23 +121,25 @@ namespace CulminatingAssignment_lordaRa
                 Blue.Left = Blue.Left - speed2;
                 Blue.Top = Blue.Top + speed3;
 
-                // Only one wall is tested per tick. In a corner, the horizontal speed flips first
-                // and the vertical one flips on a later tick.
+                // A wall sets the sign that moves the block away from it, so a block that a new
+                // step has pushed further onto a wall still leaves it. Only one wall is tested per
+                // tick. In a corner, the horizontal speed turns first and the vertical one turns on
+                // a later tick.
                 if (Blue.Right >= lblBoarder.Right)
                 {
-                    speed2 = -speed2;
+                    speed2 = Math.Abs(speed2);
                 }
                 else if (Blue.Left <= lblBoarder.Left)
                 {
-                    speed2 = -speed2;
+                    speed2 = -Math.Abs(speed2);
                 }
                 else if (Blue.Top <= lblBoarder.Top)
                 {
-                    speed3 = -speed3;
+                    speed3 = Math.Abs(speed3);
                 }
                 else if (Blue.Bottom >= lblBoarder.Bottom)
                 {
-                    speed3 = -speed3;
+                    speed3 = -Math.Abs(speed3);
                 }
 
                 if (run == true)
@@ -147,19 +149,19 @@ namespace CulminatingAssignment_lordaRa
 
                     if (Green.Right >= lblBoarder.Right)
                     {
-                        speed4 = -speed4;
+                        speed4 = -Math.Abs(speed4);
                     }
                     else if (Green.Left <= lblBoarder.Left)
                     {
-                        speed4 = -speed4;
+                        speed4 = Math.Abs(speed4);
                     }
                     else if (Green.Top <= lblBoarder.Top)
                     {
-                        speed5 = -speed5;
+                        speed5 = -Math.Abs(speed5);
                     }
                     else if (Green.Bottom >= lblBoarder.Bottom)
                     {
-                        speed5 = -speed5;
+                        speed5 = Math.Abs(speed5);
                     }
 
                     if (run == true)
@@ -169,19 +171,19 @@ namespace CulminatingAssignment_lordaRa
 
                         if (Red.Right >= lblBoarder.Right)
                         {
-                            speed6 = -speed6;
+                            speed6 = -Math.Abs(speed6);
                         }
                         else if (Red.Left <= lblBoarder.Left)
                         {
-                            speed6 = -speed6;
+                            speed6 = Math.Abs(speed6);
                         }
                         else if (Red.Top <= lblBoarder.Top)
                         {
-                            speed7 = -speed7;
+                            speed7 = Math.Abs(speed7);
                         }
                         else if (Red.Bottom >= lblBoarder.Bottom)
                         {
-                            speed7 = -speed7;
+                            speed7 = -Math.Abs(speed7);
                         }
 
                         if (run == true)
@@ -191,19 +193,19 @@ namespace CulminatingAssignment_lordaRa
 
                             if (Yellow.Right >= lblBoarder.Right)
                             {
-                                speed8 = -speed8;
+                                speed8 = Math.Abs(speed8);
                             }
                             else if (Yellow.Left <= lblBoarder.Left)
                             {
-                                speed8 = -speed8;
+                                speed8 = -Math.Abs(speed8);
                             }
                             else if (Yellow.Top <= lblBoarder.Top)
                             {
-                                speed9 = -speed9;
+                                speed9 = -Math.Abs(speed9);
                             }
                             else if (Yellow.Bottom >= lblBoarder.Bottom)
                             {
-                                speed9 = -speed9;
+                                speed9 = Math.Abs(speed9);
                             }
                         }
 
@@ -216,19 +218,19 @@ namespace CulminatingAssignment_lordaRa
                             {
                                 if (Purple.Right >= lblBoarder.Right)
                                 {
-                                    speed10 = -speed10;
+                                    speed10 = -Math.Abs(speed10);
                                 }
                                 else if (Purple.Left <= lblBoarder.Left)
                                 {
-                                    speed10 = -speed10;
+                                    speed10 = Math.Abs(speed10);
                                 }
                                 else if (Purple.Top <= lblBoarder.Top)
                                 {
-                                    speed11 = -speed11;
+                                    speed11 = -Math.Abs(speed11);
                                 }
                                 else if (Purple.Bottom >= lblBoarder.Bottom)
                                 {
-                                    speed11 = -speed11;
+                                    speed11 = Math.Abs(speed11);
                                 }
                             }
                         }
@@ -242,19 +244,19 @@ namespace CulminatingAssignment_lordaRa
                             {
                                 if (Orange.Right >= lblBoarder.Right)
                                 {
-                                    speed12 = -speed12;
+                                    speed12 = -Math.Abs(speed12);
                                 }
                                 else if (Orange.Left <= lblBoarder.Left)
                                 {
-                                    speed12 = -speed12;
+                                    speed12 = Math.Abs(speed12);
                                 }
                                 else if (Orange.Top <= lblBoarder.Top)
                                 {
-                                    speed13 = -speed13;
+                                    speed13 = Math.Abs(speed13);
                                 }
                                 else if (Orange.Bottom >= lblBoarder.Bottom)
                                 {
-                                    speed13 = -speed13;
+                                    speed13 = -Math.Abs(speed13);
                                 }
                             }
 
@@ -461,11 +463,12 @@ namespace CulminatingAssignment_lordaRa
 
         /// <summary>
         /// The label text is the pause state. " Unpause ", including its spaces, must match exactly
-        /// in both branches.
+        /// in both branches. After a game over the timer is stopped under "Pause", and the click
+        /// does nothing, so only Start begins a new round.
         /// </summary>
         private void lblPause_Click(object sender, EventArgs e)
         {
-            if (lblPause.Text == "Pause")
+            if (lblPause.Text == "Pause" && timer1.Enabled == true)
             {
                 timer1.Enabled = false;
                 lblPause.Text = " Unpause ";

@@ -142,6 +142,16 @@ namespace CulminatingAssignment_lordaRa.Tests
                 blue.Location = new Point(start.X, boarder.Bottom - blue.Height - 2);
                 Tick(form);
                 Assert.Equal(new[] { -2, -2 }, BlockSteps(form).Take(2));
+
+                // A bounce on the tick that sets a new step still takes Red back off the wall.
+                Label red = Control(form, "Red");
+                red.Left = boarder.Right - red.Width - 2;
+                SetField(form, "points", 9990);
+                for (int i = 0; i < 4; i++)
+                {
+                    Tick(form);
+                }
+                Assert.True(red.Right < boarder.Right);
             }
         }
 
